@@ -115,23 +115,23 @@ public class MenuTests : GameTest {
 		Load ("Settings");
 		Optimizer optimizer = Find<Optimizer> ();
 		Assert.Equal (new[] { "ON", "60", "LOW", "OFF" }, Labels (optimizer));
-		optimizer.SideObjects ();
-		optimizer.Fps ();
-		optimizer.Quality ();
-		optimizer.Terrain ();
-		Assert.Equal (new[] { "OFF", "30", "MEDIUM", "ON" }, Labels (optimizer));
+		Assert.Equal (new[] { "OFF", "30", "MEDIUM", "ON" }, ToggleAll (optimizer));
 		Assert.Equal (new[] { 1, 1, 1 }, new[] { PlayerPrefs.GetInt ("SideObjects"), PlayerPrefs.GetInt ("FpsLock"), PlayerPrefs.GetInt ("TerrainOptimization") });
 		Assert.Equal (2, QualitySettings.GetQualityLevel ());
 		Load ("Settings");
 		optimizer = Find<Optimizer> ();
 		Assert.Equal (new[] { "OFF", "30", "MEDIUM", "ON" }, Labels (optimizer));
+		Assert.Equal (new[] { "ON", "60", "LOW", "OFF" }, ToggleAll (optimizer));
+		Assert.Equal (new[] { 0, 0, 0 }, new[] { PlayerPrefs.GetInt ("SideObjects"), PlayerPrefs.GetInt ("FpsLock"), PlayerPrefs.GetInt ("TerrainOptimization") });
+		Assert.Equal (0, QualitySettings.GetQualityLevel ());
+	}
+
+	static string[] ToggleAll (Optimizer optimizer) {
 		optimizer.SideObjects ();
 		optimizer.Fps ();
 		optimizer.Quality ();
 		optimizer.Terrain ();
-		Assert.Equal (new[] { "ON", "60", "LOW", "OFF" }, Labels (optimizer));
-		Assert.Equal (new[] { 0, 0, 0 }, new[] { PlayerPrefs.GetInt ("SideObjects"), PlayerPrefs.GetInt ("FpsLock"), PlayerPrefs.GetInt ("TerrainOptimization") });
-		Assert.Equal (0, QualitySettings.GetQualityLevel ());
+		return Labels (optimizer);
 	}
 
 	static string[] Labels (Optimizer optimizer) {
