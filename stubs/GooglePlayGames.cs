@@ -16,10 +16,9 @@ namespace GooglePlayGames {
 
 		public ILocalUser localUser { get { return user; } }
 
-		public static PlayGamesPlatform Activate () {
+		public static void Activate () {
 			Social.Active = Instance;
 			Console.WriteLine ("Google Play Games: made the social platform");
-			return Instance;
 		}
 
 		public void ReportScore (long score, string board, Action<bool> callback) {

@@ -27,13 +27,11 @@ namespace UnityEngine {
 			public float repeatRate;
 		}
 
-		// Sends a message to a script's method of that name, private ones included; false when it has none.
-		public static bool Send (MonoBehaviour script, string message, params object[] args) {
+		// Sends a message to a script's method of that name, private ones included, if it has one.
+		public static void Send (MonoBehaviour script, string message, params object[] args) {
 			MethodInfo method = script.GetType ().GetMethod (message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (method == null)
-				return false;
-			method.Invoke (script, method.GetParameters ().Length == 0 ? null : args);
-			return true;
+			if (method != null)
+				method.Invoke (script, method.GetParameters ().Length == 0 ? null : args);
 		}
 
 		public static void Frame () {
