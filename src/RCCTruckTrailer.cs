@@ -41,7 +41,7 @@ public class RCCTruckTrailer : MonoBehaviour {
 				wheelTransforms[i].transform.position = wheelPosition - (wheelColliders[i].transform.up * wheelColliders[i].suspensionDistance * transform.localScale.y);
 			}
 
-			wheelTransforms[i].transform.rotation = wheelColliders[i].transform.rotation * Quaternion.Euler(rotationValues[i], 0 , wheelColliders[i].transform.rotation.z);
+			wheelTransforms[i].transform.rotation = wheelColliders[i].transform.rotation * Quaternion.Euler(rotationValues[i], 0 , 0);
 
 			// rpm * 6 turns revolutions per minute into degrees per second (360/60), e.g. 100 rpm
 			// gives 600 degrees per second.
