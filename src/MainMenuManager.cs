@@ -26,13 +26,13 @@ public class MainMenuManager : MonoBehaviour {
 
         // These are copies of the colours with full alpha. They only take effect when assigned
         // back to a medal below.
-        Color rectGold = gold.color;
-        Color rectSilver = silver.color;
-        Color rectBronze = bronze.color;
+        Color goldColor = gold.color;
+        Color silverColor = silver.color;
+        Color bronzeColor = bronze.color;
 
-        rectGold.a = 1f;
-        rectSilver.a = 1f;
-        rectBronze.a = 1f;
+        goldColor.a = 1f;
+        silverColor.a = 1f;
+        bronzeColor.a = 1f;
 
 
         medium = PlayerPrefs.GetInt("finishedLevelMedium");
@@ -44,21 +44,21 @@ public class MainMenuManager : MonoBehaviour {
         if (medium > 224 || cargo > 549 || garbage > 19)
         {
             bronze.gameObject.SetActive(true);
-            bronze.color = rectBronze;
+            bronze.color = bronzeColor;
             bronzeLock.gameObject.SetActive(false);
         }
 
         if ((medium > 224 && cargo > 549)||(medium > 224 && garbage > 19)||(cargo > 549 && garbage > 19))
         {
             silver.gameObject.SetActive(true);
-            silver.color = rectSilver;
+            silver.color = silverColor;
             silverLock.gameObject.SetActive(false);
          }
 
         if (medium > 224 && cargo > 549 && garbage > 19)
         {
             gold.gameObject.SetActive(true);
-            gold.color = rectGold;
+            gold.color = goldColor;
             goldLock.gameObject.SetActive(false);
         }
 
